@@ -1,0 +1,267 @@
+using UnityEngine;
+using System.Collections.Generic;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+
+public class CityGameManager : MonoBehaviour {
+
+	int stageNumber;
+	//enemy
+	public GameObject car1;
+	public GameObject car2;
+	public GameObject car3;
+	public GameObject car1Map;
+	public GameObject car2Map;
+	public GameObject car3Map;
+	public GameObject FirstBossCar;
+	public GameObject firstBossCarMap;
+	public List<GameObject> waypoint;
+	public int number;
+	GameObject waypointlog;
+	[Header("positioning")]
+	public GameObject Playercar;
+	public float enemy1distance;
+	public float enemy2distance;
+	public float enemy3distance;
+	public float bossdistance;
+	public Text position;//your position in 1/4
+	public Text allplayerposition;//all players position
+	public float distanceofPlayercar;
+	[Header("For position 4 bossplayer")]
+	public GameObject FourBossplayerPosition;
+	public RectTransform ForbossPlayer;
+	public RectTransform Forboss1position;
+	public RectTransform Forboss2position;
+	public RectTransform Forboss3position;
+	[Header("For position stage bossplayer")]
+	public GameObject stageBossplayerPosition;
+	public RectTransform ForbossPlayerFinal;
+	public RectTransform Forboss1positionFinal;
+	Vector3 position1,position2,position3,position4;
+
+	void PlayerCarForPOsition()
+	{
+		Playercar = GameObject.Find ("Car1(Clone)");
+	}
+	//for way point distance
+	public void CalltheTrigger()
+	{
+		number++;
+		if (number == waypoint.Count)
+			number = 0;
+	}
+	void Start () {
+		Invoke ("PlayerCarForPOsition",2f);
+		//positioning
+		stageNumber = PlayerPrefs.GetInt("PlayerStage");
+
+		if (stageNumber == 10) {
+			FourBossplayerPosition.SetActive (true);
+			stageBossplayerPosition.SetActive (false);
+
+			position1 = ForbossPlayer.position;
+			position2 = Forboss1position.position;
+			position3 = Forboss2position.position;
+			position4 = Forboss3position.position;
+		
+			car1.SetActive (true);
+			car2.SetActive (true);
+			car3.SetActive (true);
+			car1Map.SetActive (true);
+			car2Map.SetActive (true);
+			car3Map.SetActive (true);
+			FirstBossCar.SetActive (false);
+			firstBossCarMap.SetActive (false);
+			allplayerposition.text = "4";
+		}
+		if(stageNumber == 19)
+		{
+			FourBossplayerPosition.SetActive (true);
+			stageBossplayerPosition.SetActive (false);
+
+			position1 = ForbossPlayer.position;
+			position2 = Forboss1position.position;
+			position3 = Forboss2position.position;
+			position4 = Forboss3position.position;
+			allplayerposition.text = "4";
+			car1.SetActive (true);
+			car2.SetActive (true);
+			car3.SetActive (true);
+			car1Map.SetActive (true);
+			car2Map.SetActive (true);
+			car3Map.SetActive (true);
+			FirstBossCar.SetActive (false);
+			firstBossCarMap.SetActive (false);
+		}
+
+		if (stageNumber == 121)
+		{
+			FourBossplayerPosition.SetActive (false);
+			stageBossplayerPosition.SetActive (true);
+			allplayerposition.text = "2";
+			position1 = ForbossPlayerFinal.position;
+			position2 = Forboss1positionFinal.position;
+			car1.SetActive (false);
+			car2.SetActive (false);
+			car3.SetActive (false);
+			car1Map.SetActive (false);
+			car2Map.SetActive (false);
+			car3Map.SetActive (false);
+			FirstBossCar.SetActive (true);
+			firstBossCarMap.SetActive (true);
+		}
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+		Invoke ("PositionForwin", 3f);
+
+	}
+	void PositionForwin()
+	{
+		for (int i = 0; i < waypoint.Count; i++) {
+			waypointlog = waypoint [number];
+		}
+		distanceofPlayercar = Vector3.Distance (waypointlog.transform.position, Playercar.transform.position);
+		if(stageNumber == 10 || stageNumber == 19)
+		{
+			enemy1distance = Vector3.Distance (waypointlog.transform.position, car1.transform.position);
+			enemy2distance = Vector3.Distance (waypointlog.transform.position, car2.transform.position);
+			enemy3distance = Vector3.Distance (waypointlog.transform.position, car3.transform.position);
+			//this list holds every car's distance to the current way point
+			List<float> sortingposition = new List<float>{ distanceofPlayercar,enemy1distance,enemy2distance,enemy3distance};
+			sortingposition.Sort ();
+			for(int i = 0;i<sortingposition.Count;i++)
+				{
+				if (distanceofPlayercar == sortingposition [i]) 
+				{
+					Vector3 player = ForbossPlayer.position;
+					position.text = (i+1).ToString ();
+					if (i == 0) {
+						player = position1;
+						ForbossPlayer.position = player;
+					}
+					if (i == 1) {
+						player = position2;
+						ForbossPlayer.position = player;
+					}
+					if (i == 2) {
+						player = position3;
+						ForbossPlayer.position = player;
+					}
+					if (i == 3) {
+						player = position4;
+						ForbossPlayer.position = player;
+					}
+				}
+				if (enemy1distance == sortingposition [i])
+					{
+						Vector3 enemy1BossPosition = Forboss1position.position;
+						if (i == 0) {
+							enemy1BossPosition = position1;
+							Forboss1position.position = enemy1BossPosition;
+						}
+						if (i == 1) {
+							enemy1BossPosition = position2;
+							Forboss1position.position = enemy1BossPosition;
+						}
+						if (i == 2) {
+							enemy1BossPosition = position3;
+							Forboss1position.position = enemy1BossPosition;
+						}
+						if (i == 3) {
+							enemy1BossPosition = position4;
+							Forboss1position.position = enemy1BossPosition;
+						}
+						
+					}
+				if (enemy2distance == sortingposition [i])
+					{
+						Vector3 enemy2BossPosition = Forboss2position.position;
+						if (i == 0) {
+							enemy2BossPosition = position1;
+							Forboss2position.position = enemy2BossPosition;
+						}
+						if (i == 1) {
+							enemy2BossPosition = position2;
+							Forboss2position.position = enemy2BossPosition;
+						}
+						if (i == 2) {
+							enemy2BossPosition = position3;
+							Forboss2position.position = enemy2BossPosition;
+						}
+						if (i == 3) {
+							enemy2BossPosition = position4;
+							Forboss2position.position = enemy2BossPosition;
+						}
+						
+					}
+				if (enemy3distance == sortingposition [i])
+					{
+						Vector3 enemy3BossPosition = Forboss3position.position;
+						if (i == 0) {
+							enemy3BossPosition = position1;
+							Forboss3position.position = enemy3BossPosition;
+						}
+						if (i == 1) {
+							enemy3BossPosition = position2;
+							Forboss3position.position = enemy3BossPosition;
+						}
+						if (i == 2) {
+							enemy3BossPosition = position3;
+							Forboss3position.position = enemy3BossPosition;
+						}
+						if (i == 3) {
+							enemy3BossPosition = position4;
+							Forboss3position.position = enemy3BossPosition;
+						}
+						
+					}
+				}
+		
+		}
+		if (stageNumber == 121) {
+			bossdistance = Vector3.Distance (waypointlog.transform.position, FirstBossCar.transform.position);
+			List<float> sortingpositionbossplayer = new List<float>{ distanceofPlayercar,bossdistance};
+			sortingpositionbossplayer.Sort ();
+			for(int i = 0;i<sortingpositionbossplayer.Count;i++)
+			{
+				if (distanceofPlayercar == sortingpositionbossplayer [i]) {
+					Vector3 player1 = ForbossPlayerFinal.position;
+					position.text = (i+1).ToString ();
+					if (i == 0) {
+						player1 = position1;
+						ForbossPlayerFinal.position = player1;
+					}
+					if (i == 1) {
+						player1 = position2;
+						ForbossPlayerFinal.position = player1;
+					}
+				
+				}
+					
+				
+				if (bossdistance == sortingpositionbossplayer [i])
+				{
+					Vector3 enemy1BossPosition1 = Forboss1positionFinal.position;
+					if (i == 0) {
+						enemy1BossPosition1 = position1;
+						Forboss1positionFinal.position = enemy1BossPosition1;
+					}
+					if (i == 1) {
+						enemy1BossPosition1 = position2;
+						Forboss1positionFinal.position = enemy1BossPosition1;
+					}
+				
+				}
+			
+
+			}
+			}
+		}
+	public void MainMenu()
+	{
+		SceneManager.LoadScene ("MainMenuScene");
+	}
+	}
