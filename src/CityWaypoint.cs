@@ -4,7 +4,7 @@
  */
 using UnityEngine;
 
-public class CityWayPoint : MonoBehaviour
+public class CityWaypoint : MonoBehaviour
 {
     public CityGameManager positionManager;
     bool trig;

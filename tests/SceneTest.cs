@@ -1,0 +1,98 @@
+// Builds scenes from the game's classes on the engine stand-in, as the scene files would.
+using System;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public abstract class SceneTest : IDisposable
+{
+    protected SceneTest()
+    {
+        Engine.Reset();
+    }
+
+    public void Dispose()
+    {
+        Assert.Empty(Engine.exceptions);
+    }
+
+    // An active object, such as a panel, a button or a camera.
+    protected static GameObject Obj(string name = "object", bool active = true)
+    {
+        GameObject go = new GameObject(name);
+        go.SetActive(active);
+        return go;
+    }
+
+    protected static T Widget<T>(string name = "widget") where T : Component
+    {
+        return new GameObject(name).AddComponent<T>();
+    }
+
+    protected static RectTransform Icon(float x)
+    {
+        RectTransform icon = (RectTransform)new GameObject("icon", typeof(RectTransform)).transform;
+        icon.position = new Vector3(x, 0f, 0f);
+        return icon;
+    }
+
+    // Adds a script to a new object and wakes it once its fields are set, as a scene load does.
+    protected static T Script<T>(Action<T> fields = null, string name = "script") where T : Component
+    {
+        GameObject go = new GameObject(name);
+        go.SetActive(false);
+        T script = go.AddComponent<T>();
+        if (fields != null)
+            fields(script);
+        go.SetActive(true);
+        return script;
+    }
+
+    // Sets a field as the scene would, private [SerializeField] ones too.
+    protected static void Set(object target, string field, object value)
+    {
+        Field(target.GetType(), field).SetValue(target, value);
+    }
+
+    protected static T Get<T>(object target, string field)
+    {
+        return (T)Field(target.GetType(), field).GetValue(target);
+    }
+
+    protected static T Static<T>(Type type, string field)
+    {
+        return (T)Field(type, field).GetValue(null);
+    }
+
+    static FieldInfo Field(Type type, string name)
+    {
+        for (; type != null; type = type.BaseType)
+        {
+            FieldInfo f = type.GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+            if (f != null)
+                return f;
+        }
+        throw new MissingFieldException(name);
+    }
+
+    protected static void Trigger(Component target, string tag)
+    {
+        GameObject other = new GameObject("other");
+        other.tag = tag;
+        target.gameObject.SendMessage("OnTriggerEnter", other.AddComponent<Collider>());
+    }
+
+    protected static void Collide(Component target, string tag)
+    {
+        GameObject other = new GameObject("other");
+        other.tag = tag;
+        target.gameObject.SendMessage("OnCollisionEnter", new Collision(other.AddComponent<Collider>()));
+    }
+
+    protected static void Near(float expected, float actual)
+    {
+        Assert.InRange(actual, expected - 0.01f, expected + 0.01f);
+    }
+}
