@@ -1,5 +1,7 @@
 // Builds scenes from the game's classes on the engine stand-in, as the scene files would.
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
@@ -46,8 +48,45 @@ public abstract class SceneTest : IDisposable
         T script = go.AddComponent<T>();
         if (fields != null)
             fields(script);
+        Fill(script);
         go.SetActive(true);
         return script;
+    }
+
+    static int icons;
+
+    // Gives every object, widget and component field still empty a new object of its own, as the
+    // scene's references would; icons get distinct spots on the screen.
+    static void Fill(object script)
+    {
+        foreach (FieldInfo f in script.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+        {
+            object value = f.GetValue(script) == null ? Make(f.FieldType, f.Name) : null;
+            if (value != null)
+                f.SetValue(script, value);
+        }
+    }
+
+    static object Make(Type type, string name)
+    {
+        if (type == typeof(GameObject))
+            return new GameObject(name);
+        if (type == typeof(RectTransform))
+            return Icon(++icons);
+        if (type == typeof(Transform))
+            return new GameObject(name).transform;
+        if (typeof(Component).IsAssignableFrom(type) && type.Assembly == typeof(GameObject).Assembly)
+            return typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(new GameObject(name), null);
+        if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
+        {
+            object item = Make(type.GetGenericArguments()[0], name);
+            if (item == null)
+                return null;
+            IList list = (IList)Activator.CreateInstance(type);
+            list.Add(item);
+            return list;
+        }
+        return null;
     }
 
     // Sets a field as the scene would, private [SerializeField] ones too.

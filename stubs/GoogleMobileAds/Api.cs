@@ -71,6 +71,9 @@ namespace GoogleMobileAds.Api
             this.adUnitId = adUnitId;
         }
 
+        // Interstitials loaded in this run, for the host to count.
+        public static int adsLoaded;
+
         public string adUnitId { get; private set; }
         public bool opened { get; private set; }
         bool loaded;
@@ -80,6 +83,7 @@ namespace GoogleMobileAds.Api
         public void LoadAd(AdRequest request)
         {
             loaded = true;
+            adsLoaded++;
         }
 
         public bool IsLoaded()
