@@ -43,7 +43,11 @@ public abstract class SceneTest : IDisposable
     // Adds a script to a new object and wakes it once its fields are set, as a scene load does.
     protected static T Script<T>(Action<T> fields = null, string name = "script") where T : Component
     {
-        GameObject go = new GameObject(name);
+        return Attach(new GameObject(name), fields);
+    }
+
+    protected static T Attach<T>(GameObject go, Action<T> fields = null) where T : Component
+    {
         go.SetActive(false);
         T script = go.AddComponent<T>();
         if (fields != null)
