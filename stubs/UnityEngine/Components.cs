@@ -31,16 +31,15 @@ namespace UnityEngine
     {
     }
 
-    // Holds a velocity that AddForce changes (force per unit mass over the frame); each frame the
+    // Holds a velocity that AddForce changes (a unit mass pushed over the frame); each frame the
     // engine moves the body by it.
     public class Rigidbody : Component
     {
-        public float mass = 1f;
         public Vector3 velocity;
 
         public void AddForce(float x, float y, float z)
         {
-            velocity += new Vector3(x, y, z) * (Time.deltaTime / mass);
+            velocity += new Vector3(x, y, z) * Time.deltaTime;
         }
     }
 
