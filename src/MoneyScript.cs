@@ -47,6 +47,7 @@ public class MoneyScript : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
+        loadInt();
         Firststring = PlayerPrefs.GetString("playerString");
         if (Firststring == string.Empty)
         {

@@ -82,8 +82,8 @@ public class UnlockStage : MonoBehaviour
             // Each case hides overlays 2 up to a cutoff and shows all the rest, always naming all
             // twenty, so no state left from an earlier frame or an earlier block in the same case
             // survives. A value with no case label here, such as 0, a negative number or anything
-            // above 21, leaves every overlay as it was and stores nothing, so the previous frame's
-            // display simply stays.
+            // above 21 other than the final-boss values 211 to 214 (which run level 21), leaves
+            // every overlay as it was and stores nothing, so the previous frame's display stays.
             switch (stageNumber)
             {
 
@@ -912,7 +912,7 @@ public class UnlockStage : MonoBehaviour
                         PlayerPrefs.SetInt("stagefunction", 20);
                     }
                     break;
-                case 21://21ステージ評価時
+                case 21: case 211: case 212: case 213: case 214://21ステージ評価時
                     if (stageNumber == 211)
                     {
                         stage2lock.SetActive(false);
@@ -1786,7 +1786,7 @@ public class UnlockStage : MonoBehaviour
                     }
                     break;
                 case 21://21ステージ評価時
-                    if (stageNumber == 211)
+                    if (stagefunctionnumber == 21)
                     {
                         stage2lock.SetActive(false);
                         stage3lock.SetActive(false);

@@ -119,6 +119,22 @@ public class CareerTests : SceneTest
     }
 
     [Fact]
+    public void StageLocks_AFinalBossWinOpensEveryStageAndHolds()
+    {
+        PlayerPrefs.SetInt("StageUnlock", 212);
+        UnlockStage u = Script<UnlockStage>();
+        Engine.Step();
+        Assert.Equal(Enumerable.Range(2, 20), Hidden(u));
+        Assert.Equal(21, PlayerPrefs.GetInt("stagefunction"));
+
+        // A replay of stage 5, then the career screen loaded afresh: the stored level holds.
+        PlayerPrefs.SetInt("StageUnlock", 5);
+        UnlockStage again = Script<UnlockStage>();
+        Engine.Step();
+        Assert.Equal(Enumerable.Range(2, 20), Hidden(again));
+    }
+
+    [Fact]
     public void StageLocks_ABossLevelOpensOneMoreOnlyWithItsMarker()
     {
         PlayerPrefs.SetInt("StageUnlock", 4);

@@ -257,6 +257,8 @@ public class MenuTests : SceneTest
         Assert.Equal(50, PlayerPrefs.GetInt("PlayerMoney"));
         Assert.Equal("50", m.MoneyDisplay.text);
         Assert.Equal("50", m.garageMoneydisplay.text);
+        m.MyShowInter();
+        Assert.True(Static<InterstitialAd>(typeof(MoneyScript), "interstitial").opened);
 
         PlayerPrefs.SetInt("PlayerMoneySave", 300);
         Engine.Step();
@@ -314,7 +316,7 @@ public class MenuTests : SceneTest
         first.OnclickShowBanner();
         BannerView banner = Get<BannerView>(first, "bannerView");
         Assert.Equal(AdPosition.Bottom, banner.position);
-        Assert.True(banner.loaded);
+        Assert.True(banner.shown);
         int loads = InterstitialAd.adsLoaded;
         first.OnclickShoowAd();
         Assert.Equal(loads + 1, InterstitialAd.adsLoaded);

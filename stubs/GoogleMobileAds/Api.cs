@@ -1,7 +1,7 @@
 /*
  * Stand-in for the Google Mobile Ads plugin (GoogleMobileAds.Api), beside the three of its files
  * that stand in src/GoogleMobileAds/Api; only the members the game's scripts call. No network: an
- * ad is loaded once LoadAd is called, and Show opens a loaded ad.
+ * ad is loaded once LoadAd is called (a banner then shows), and Show opens a loaded ad.
  */
 using System;
 
@@ -53,9 +53,11 @@ namespace GoogleMobileAds.Api
         public bool loaded { get; private set; }
         public bool shown { get; private set; }
 
+        // A banner shows as soon as its ad has loaded; Show shows it again.
         public void LoadAd(AdRequest request)
         {
             loaded = true;
+            shown = true;
         }
 
         public void Show()
