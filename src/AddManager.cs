@@ -1,9 +1,9 @@
 /*
  * Requests Google Mobile Ads interstitials and an optional banner when the scene starts. Start
- * loads an interstitial and immediately tries to show it. If ShowBannerBool is set, it then builds
+ * loads an interstitial and shows it once it has loaded. If ShowBannerBool is set, it then builds
  * a banner at the top or bottom according to isOnTop and shows it. The ad objects are static, so a
- * later instance replaces the ones already held. The singleton reference is assigned only after
- * this ad setup.
+ * later instance destroys and replaces the ones already held. The singleton reference is assigned
+ * only after this ad setup.
  */
 using GoogleMobileAds.Api;
 using UnityEngine.SceneManagement;
@@ -28,7 +28,7 @@ public class AddManager : MonoBehaviour
     void Start()
     {
         loadInt();
-        MyShowInter();
+        interstitial.OnAdLoaded += (sender, args) => MyShowInter();
         if (ShowBannerBool)
         {
             MyBan();
@@ -49,6 +49,10 @@ public class AddManager : MonoBehaviour
 
     public void MyBan()
     {
+        if (bannerView != null)
+        {
+            bannerView.Destroy();
+        }
         if (isOnTop)
         {
             bannerView = new BannerView(bannerAdId, AdSize.Banner, AdPosition.Top);
@@ -70,6 +74,10 @@ public class AddManager : MonoBehaviour
     }
     public void loadInt()
     {
+        if (interstitial != null)
+        {
+            interstitial.Destroy();
+        }
         interstitial = new InterstitialAd(interstitialAdId);
         AdRequest request = new AdRequest.Builder().Build();
         interstitial.LoadAd(request);

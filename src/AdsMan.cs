@@ -1,6 +1,6 @@
 /*
  * Initializes Google Mobile Ads with the serialized app id and offers button handlers that request
- * a bottom banner or load an interstitial.
+ * a bottom banner or load an interstitial and show it once it has loaded.
  */
 using GoogleMobileAds.Api;
 using UnityEngine;
@@ -44,6 +44,7 @@ public class AdsMan : MonoBehaviour
     public void RequestRegularAd()
     {
         InterstitialAd interstitial = new InterstitialAd(regularad);
+        interstitial.OnAdLoaded += (sender, args) => interstitial.Show();
 
         AdRequest request = new AdRequest.Builder().Build();
         interstitial.LoadAd(request);
@@ -51,7 +52,11 @@ public class AdsMan : MonoBehaviour
 
     public void RequestBanner()
     {
-        // Each call replaces bannerView, so the field only tracks the newest banner.
+        // Each call destroys and replaces bannerView, so only the newest banner stays.
+        if (this.bannerView != null)
+        {
+            this.bannerView.Destroy();
+        }
         this.bannerView = new BannerView(bannerid, AdSize.Banner, AdPosition.Bottom);
 
         AdRequest request = new AdRequest.Builder().Build();

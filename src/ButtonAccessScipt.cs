@@ -177,6 +177,10 @@ public class ButtonAccessScipt : MonoBehaviour
     }
     public void loadInt()
     {
+        if (interstitial != null)
+        {
+            interstitial.Destroy();
+        }
         interstitial = new InterstitialAd(interstitialAdId);
 
         AdRequest request = new AdRequest.Builder().Build();

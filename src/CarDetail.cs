@@ -199,6 +199,24 @@ public class CarDetail : MonoBehaviour {
 	//"BACK" button event
 	public void BackDetail()
 	{
+		DETAILCAR1.SetActive (false);
+		DETAILCAR2.SetActive (false);
+		DETAILCAR3.SetActive (false);
+		DETAILCAR4.SetActive (false);
+		DETAILCAR5.SetActive (false);
+		DETAILCAR6.SetActive (false);
+		DETAILCAR7.SetActive (false);
+		DETAILCAR8.SetActive (false);
+		DETAILCAR9.SetActive (false);
+		DETAILCAR10.SetActive (false);
+		DETAILCAR11.SetActive (false);
+		DETAILCAR12.SetActive (false);
+		DETAILCAR13.SetActive (false);
+		DETAILCAR14.SetActive (false);
+		DETAILCAR15.SetActive (false);
+		DETAILCAR16.SetActive (false);
+		DETAILCAR17.SetActive (false);
+		DETAILCAR18.SetActive (false);
 		DETAILCAR19.SetActive (false);
 		TopPanel.SetActive (true);
 		Garagepanel.SetActive (true);

@@ -35,6 +35,7 @@ public class CarSelection : MonoBehaviour
     private void Start()
     {
         loadInt();
+        carPanelNo = 0;
         mainMenuaudio.enabled = true;
         garageaudio.enabled = false;
 
@@ -294,6 +295,10 @@ public class CarSelection : MonoBehaviour
     }
     public void loadInt()
     {
+        if (interstitial != null)
+        {
+            interstitial.Destroy();
+        }
         interstitial = new InterstitialAd(interstitialAdId);
 
         AdRequest request = new AdRequest.Builder().Build();

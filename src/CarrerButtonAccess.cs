@@ -475,6 +475,10 @@ public class CarrerButtonAccess : MonoBehaviour
 
     public void loadInt()
     {
+        if (interstitial != null)
+        {
+            interstitial.Destroy();
+        }
         interstitial = new InterstitialAd(interstitialAdId);
         AdRequest request = new AdRequest.Builder().Build();
         interstitial.LoadAd(request);

@@ -90,6 +90,10 @@ public class ControlAndSound : MonoBehaviour {
 	}
 	public void loadInt ()
 	{
+		if (interstitial != null)
+		{
+			interstitial.Destroy ();
+		}
 		interstitial = new InterstitialAd (interstitialAdId);
 		AdRequest request = new AdRequest.Builder ().Build ();
 		interstitial.LoadAd (request);

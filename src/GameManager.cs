@@ -158,6 +158,10 @@ public class GameManager : MonoBehaviour
   {
     //calling my baneer
    
+    if (bannerView != null)
+    {
+      bannerView.Destroy();
+    }
     if (isOnTop)
     {
       bannerView = new BannerView(bannerAdId, AdSize.Banner, AdPosition.Top);
@@ -181,6 +185,10 @@ public class GameManager : MonoBehaviour
   public void loadInt()
   {
 
+    if (interstitial != null)
+    {
+      interstitial.Destroy();
+    }
     interstitial = new InterstitialAd(interstitialAdId);
     AdRequest request = new AdRequest.Builder().Build();
 

@@ -118,16 +118,14 @@ public class IndianVillageGameManager : MonoBehaviour
         stageNumber = PlayerPrefs.GetInt("PlayerStage");
 
 
-        // Slots 1 and 2 come from the player icon and the first rival icon on the four-player
-        // panel. Slots 3 and 4 come from Forboss2position and Forboss3position on the final-boss
-        // panel, which stays hidden. The second and third rival icons are moved onto those two
-        // spots.
+        // The four slots come from the player icon and the three rival icons on the four-player
+        // panel.
         if (stageNumber == 6)
         {
             position1 = playerpicture1pos.position;
             position2 = enemyplayerImage1POs.position;
-            position3 = Forboss2position.position;
-            position4 = Forboss3position.position;
+            position3 = enemyplayerImage2pos.position;
+            position4 = enemyPlayerimage3pos.position;
             FourplayerPosition.SetActive(true);
             FinalBossplayerPosition.SetActive(false);
             stageBossplayerPosition.SetActive(false);

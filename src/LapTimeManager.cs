@@ -33,7 +33,7 @@ public class LapTimeManager : MonoBehaviour
 
         //timing
         MiliCount += Time.deltaTime * 10;
-        milidisplay = MiliCount.ToString("F00");
+        milidisplay = ((int)MiliCount % 10).ToString();
 
         //transform to the string
         Milisecond.GetComponent<Text>().text = "" + milidisplay;

@@ -20,6 +20,10 @@ public class MoneyScript : MonoBehaviour
     private static InterstitialAd interstitial;
     public void loadInt()
     {
+        if (interstitial != null)
+        {
+            interstitial.Destroy();
+        }
         interstitial = new InterstitialAd(interstitialAdId);
         AdRequest request = new AdRequest.Builder().Build();
         interstitial.LoadAd(request);

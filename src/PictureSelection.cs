@@ -239,6 +239,10 @@ public class PictureSelection : MonoBehaviour
     }
     public void loadInt()
     {
+        if (interstitial != null)
+        {
+            interstitial.Destroy();
+        }
         interstitial = new InterstitialAd(interstitialAdId);
 
         AdRequest request = new AdRequest.Builder().Build();

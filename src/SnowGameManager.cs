@@ -693,7 +693,7 @@ number=0;
 			{
 			if(playercardistance==s[i])
 			{
-				Vector3 playerposition=ForbossPlayerFinal.position;
+				Vector3 playerposition=FinalForbossPlayer.position;
 				position.text=""+(i+1);
 
 			if(i==0)
@@ -701,7 +701,7 @@ number=0;
 			
 			playerposition=position1;
 			
-				ForbossPlayerFinal.position=playerposition;
+				FinalForbossPlayer.position=playerposition;
 
 			}		
 			
@@ -709,7 +709,7 @@ number=0;
 			{
 			playerposition=position2;
 
-				ForbossPlayerFinal.position=playerposition;
+				FinalForbossPlayer.position=playerposition;
 			
 			}		
 	
@@ -721,21 +721,21 @@ number=0;
 			{
 				if(boss2distance==s[i])
 				{
-									Vector3 playerposition=Forboss1positionFinal.position;
+									Vector3 playerposition=FinalForboss1position.position;
 
 			
 			if(i==0)
 			{
 			playerposition=position1;
 			
-				Forboss1positionFinal.position=playerposition;
+				FinalForboss1position.position=playerposition;
 			}		
 
 			
 			if(i==1)
 			{
 			playerposition=position2;
-					Forboss1positionFinal.position=playerposition;
+					FinalForboss1position.position=playerposition;
 			
 			}		
 		

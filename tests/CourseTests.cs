@@ -91,6 +91,31 @@ public class CourseTests : SceneTest
     }
 
     [Fact]
+    public void RacePosition_IndianVillageRivals()
+    {
+        RaceOn<IndianVillageGameManager, IndianVillageWaypoint>(6, "Position", "allPosition", "4", Cars, FourPlayerIcons);
+    }
+
+    // The final boss race: the player ahead takes the first slot on the final-boss panel, which
+    // is where the boss's icon starts, and the boss's icon takes the player's.
+    [Fact]
+    public void RacePosition_SnowFinalBoss()
+    {
+        PlayerPrefs.SetInt("PlayerStage", 211);
+        Obj("Car1(Clone)").transform.position = Z(90f);
+        GameObject far = Obj("waypoint0");
+        far.transform.position = Z(100f);
+        SnowGameManager m = Script<SnowGameManager>(s => s.waypoint = new List<GameObject> { far });
+        m.secondBosscar.transform.position = Z(20f);
+        float bossSlot = m.FinalForboss1position.position.x, playerSlot = m.FinalForbossPlayer.position.x;
+
+        Engine.Run(3.5f, 0.1f);
+        Assert.Equal("1", m.position.text);
+        Near(bossSlot, m.FinalForbossPlayer.position.x);
+        Near(playerSlot, m.FinalForboss1position.position.x);
+    }
+
+    [Fact]
     public void RacePosition_Desert()
     {
         RaceOn<DesertGameManager, DesertWaypoint>(3, "position", "positiontext", "/4",

@@ -44,9 +44,10 @@ public class GarageTests : SceneTest
         Assert.True(g.rightButton.activeSelf);
         Assert.Equal(new[] { 0 }, Enumerable.Range(0, 19).Where(i => panels[i].activeSelf));
 
-        int loads = GoogleMobileAds.Api.InterstitialAd.adsLoaded;
+        int opens = GoogleMobileAds.Api.InterstitialAd.adsOpened;
         g.MainPanel();
-        Assert.Equal(loads + 1, GoogleMobileAds.Api.InterstitialAd.adsLoaded);
+        Engine.Step();
+        Assert.Equal(opens + 1, GoogleMobileAds.Api.InterstitialAd.adsOpened);
         Assert.True(g.camera1.activeSelf);
         Assert.False(g.garageCamera.activeSelf);
         Assert.True(g.showmainPanel.activeSelf);
@@ -107,6 +108,11 @@ public class GarageTests : SceneTest
         Assert.True(d.garage.activeSelf);
         Assert.True(d.camera1.activeSelf);
         Assert.False(d.camera2.activeSelf);
+
+        // Back closes any car's details, not only the nineteenth's.
+        d.FIRST();
+        d.BackDetail();
+        Assert.False(d.DETAILCAR1.activeSelf);
     }
 
     static void Bought(CarPurchase p, int n, bool bought)

@@ -317,9 +317,10 @@ public class MenuTests : SceneTest
         BannerView banner = Get<BannerView>(first, "bannerView");
         Assert.Equal(AdPosition.Bottom, banner.position);
         Assert.True(banner.shown);
-        int loads = InterstitialAd.adsLoaded;
+        int opens = InterstitialAd.adsOpened;
         first.OnclickShoowAd();
-        Assert.Equal(loads + 1, InterstitialAd.adsLoaded);
+        Engine.Step();
+        Assert.Equal(opens + 1, InterstitialAd.adsOpened);
 
         AddManager ads = Script<AddManager>(s => { s.ShowBannerBool = true; s.isOnTop = true; s.bannerAdId = "banner-2"; });
         Engine.Step();
@@ -334,6 +335,7 @@ public class MenuTests : SceneTest
         ads.MyShowInter();
         InterstitialAd next = Static<InterstitialAd>(typeof(AddManager), "interstitial");
         Assert.NotSame(shown, next);
+        Engine.Step();
         Assert.True(next.IsLoaded());
         Assert.False(next.opened);
     }

@@ -1,5 +1,6 @@
 // A race: jobs 20 to 27 and 33.
 using System.Collections.Generic;
+using GoogleMobileAds.Api;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -298,9 +299,16 @@ public class RaceTests : SceneTest
         g.OkfromDetailbossCarPanel();
         Assert.False(g.BossCarinformation.activeSelf);
 
+        g.MyBan();
+        BannerView banner = Static<BannerView>(typeof(GameManager), "bannerView");
         g.RestartButton();
         Engine.Step();
         Assert.Equal(4, SceneManager.GetActiveScene().buildIndex);
+        // The restarted race's banner takes the place of the last race's, which goes.
+        Script<GameManager>(s => s.ShowBannerBool = true);
+        Engine.Step();
+        Assert.False(banner.shown);
+        Assert.True(Static<BannerView>(typeof(GameManager), "bannerView").shown);
         g.CarrerAccess();
         Engine.Step();
         Assert.Equal("CARRER", SceneManager.GetActiveScene().name);

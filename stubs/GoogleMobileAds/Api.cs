@@ -1,9 +1,12 @@
 /*
  * Stand-in for the Google Mobile Ads plugin (GoogleMobileAds.Api), beside the three of its files
- * that stand in src/GoogleMobileAds/Api; only the members the game's scripts call. No network: an
- * ad is loaded once LoadAd is called (a banner then shows), and Show opens a loaded ad.
+ * that stand in src/GoogleMobileAds/Api; only the members the game's scripts call. No network: a
+ * banner loads and shows when LoadAd is called; an interstitial's LoadAd is answered at the end of
+ * the frame, as a reply from the ad server would come later, and raises OnAdLoaded. Show opens a
+ * loaded ad; Destroy releases an ad.
  */
 using System;
+using UnityEngine;
 
 namespace GoogleMobileAds.Api
 {
@@ -64,6 +67,12 @@ namespace GoogleMobileAds.Api
         {
             shown = loaded;
         }
+
+        public void Destroy()
+        {
+            loaded = false;
+            shown = false;
+        }
     }
 
     public class InterstitialAd
@@ -73,19 +82,27 @@ namespace GoogleMobileAds.Api
             this.adUnitId = adUnitId;
         }
 
-        // Interstitials loaded in this run, for the host to count.
-        public static int adsLoaded;
+        // Interstitials opened in this run, for the host to count.
+        public static int adsOpened;
 
         public string adUnitId { get; private set; }
         public bool opened { get; private set; }
         bool loaded;
+        bool destroyed;
 
+        public event EventHandler<EventArgs> OnAdLoaded;
         public event EventHandler<EventArgs> OnAdOpening;
 
         public void LoadAd(AdRequest request)
         {
-            loaded = true;
-            adsLoaded++;
+            Engine.Reply(() =>
+            {
+                if (destroyed)
+                    return;
+                loaded = true;
+                if (OnAdLoaded != null)
+                    OnAdLoaded(this, EventArgs.Empty);
+            });
         }
 
         public bool IsLoaded()
@@ -100,8 +117,15 @@ namespace GoogleMobileAds.Api
                 return;
             loaded = false;
             opened = true;
+            adsOpened++;
             if (OnAdOpening != null)
                 OnAdOpening(this, EventArgs.Empty);
+        }
+
+        public void Destroy()
+        {
+            destroyed = true;
+            loaded = false;
         }
     }
 
