@@ -243,39 +243,27 @@ public class DocYardGameManager : MonoBehaviour
 
                     if (i == 0)
                     {
-                        Vector3 temp = Insertplayerimage.position;
-                        temp = position1;
-                        Insertplayerimage.position = temp;
+                        Insertplayerimage.position = position1;
                     }
                     if (i == 1)
                     {
-                        Vector3 temp = Insertplayerimage.position;
-                        temp = position2;
-                        Insertplayerimage.position = temp;
+                        Insertplayerimage.position = position2;
                     }
                     if (i == 2)
                     {
-                        Vector3 temp = Insertplayerimage.position;
-                        temp = position3;
-                        Insertplayerimage.position = temp;
+                        Insertplayerimage.position = position3;
                     }
                     if (i == 3)
                     {
-                        Vector3 temp = Insertplayerimage.position;
-                        temp = position4;
-                        Insertplayerimage.position = temp;
+                        Insertplayerimage.position = position4;
                     }
                     if (i == 4)
                     {
-                        Vector3 temp = Insertplayerimage.position;
-                        temp = position5;
-                        Insertplayerimage.position = temp;
+                        Insertplayerimage.position = position5;
                     }
                     if (i == 5)
                     {
-                        Vector3 temp = Insertplayerimage.position;
-                        temp = position6;
-                        Insertplayerimage.position = temp;
+                        Insertplayerimage.position = position6;
                     }
                 }
 
@@ -283,195 +271,135 @@ public class DocYardGameManager : MonoBehaviour
                 {
                     if (i == 0)
                     {
-                        Vector3 temp = EnemyPlayerImage1.position;
-                        temp = position1;
-                        EnemyPlayerImage1.position = temp;
+                        EnemyPlayerImage1.position = position1;
                     }
                     if (i == 1)
                     {
-                        Vector3 temp = EnemyPlayerImage1.position;
-                        temp = position2;
-                        EnemyPlayerImage1.position = temp;
+                        EnemyPlayerImage1.position = position2;
                     }
                     if (i == 2)
                     {
-                        Vector3 temp = EnemyPlayerImage1.position;
-                        temp = position3;
-                        EnemyPlayerImage1.position = temp;
+                        EnemyPlayerImage1.position = position3;
                     }
                     if (i == 3)
                     {
-                        Vector3 temp = EnemyPlayerImage1.position;
-                        temp = position4;
-                        EnemyPlayerImage1.position = temp;
+                        EnemyPlayerImage1.position = position4;
                     }
                     if (i == 4)
                     {
-                        Vector3 temp = EnemyPlayerImage1.position;
-                        temp = position5;
-                        EnemyPlayerImage1.position = temp;
+                        EnemyPlayerImage1.position = position5;
                     }
                     if (i == 5)
                     {
-                        Vector3 temp = EnemyPlayerImage1.position;
-                        temp = position6;
-                        EnemyPlayerImage1.position = temp;
+                        EnemyPlayerImage1.position = position6;
                     }
                 }
                 if (enemey2distance == speeds[i])
                 {
                     if (i == 0)
                     {
-                        Vector3 temp = EnemyPlayerImage2.position;
-                        temp = position1;
-                        EnemyPlayerImage2.position = temp;
+                        EnemyPlayerImage2.position = position1;
                     }
                     if (i == 1)
                     {
-                        Vector3 temp = EnemyPlayerImage2.position;
-                        temp = position2;
-                        EnemyPlayerImage2.position = temp;
+                        EnemyPlayerImage2.position = position2;
                     }
                     if (i == 2)
                     {
-                        Vector3 temp = EnemyPlayerImage2.position;
-                        temp = position3; 
-                        EnemyPlayerImage2.position = temp ;
+                        EnemyPlayerImage2.position = position3;
                     }
                     if (i == 3)
                     {
-                        Vector3 temp = EnemyPlayerImage2.position;
-                        temp = position4;
-                        EnemyPlayerImage2.position = temp ;
+                        EnemyPlayerImage2.position = position4;
                     }
                     if (i == 4)
                     {
-                        Vector3 temp = EnemyPlayerImage2.position;
-                        temp = position5;
-                        EnemyPlayerImage2.position = temp ;
+                        EnemyPlayerImage2.position = position5;
                     }
                     if (i == 5)
                     {
-                        Vector3 temp = EnemyPlayerImage2.position;
-                        temp = position6;
-                        EnemyPlayerImage2.position = temp ;
+                        EnemyPlayerImage2.position = position6;
                     }
                 }
                 if (enemey3distance == speeds[i])
                 {
                     if (i == 0)
                     {
-                        Vector3 temp = EnemyPlayerImage3.position;
-                        temp = position1;
-                        EnemyPlayerImage3.position = temp;
+                        EnemyPlayerImage3.position = position1;
                     }
                     if (i == 1)
                     {
-                        Vector3 temp = EnemyPlayerImage3.position;
-                        temp = position2;
-                        EnemyPlayerImage3.position = temp;
+                        EnemyPlayerImage3.position = position2;
                     }
                     if (i == 2)
                     {
-                        Vector3 temp = EnemyPlayerImage3.position;
-                        temp = position3;
-                        EnemyPlayerImage3.position = temp;
+                        EnemyPlayerImage3.position = position3;
                     }
                     if (i == 3)
                     {
-                        Vector3 temp = EnemyPlayerImage3.position;
-                        temp = position4;
-                        EnemyPlayerImage3.position = temp;
+                        EnemyPlayerImage3.position = position4;
                     }
                     if (i == 4)
                     {
-                        Vector3 temp = EnemyPlayerImage3.position;
-                        temp = position5;
-                        EnemyPlayerImage3.position = temp;
+                        EnemyPlayerImage3.position = position5;
                     }
                     if (i == 5)
                     {
-                        Vector3 temp = EnemyPlayerImage3.position;
-                        temp = position6;
-                        EnemyPlayerImage3.position = temp;
+                        EnemyPlayerImage3.position = position6;
                     }
                 }
                 if (enemey4distance == speeds[i])
                 {
                     if (i == 0)
                     {
-                        Vector3 temp = EnemyPlayerImage4.position;
-                        temp = position1;
-                        EnemyPlayerImage4.position = temp;
+                        EnemyPlayerImage4.position = position1;
                     }
                     if (i == 1)
                     {
-                        Vector3 temp = EnemyPlayerImage4.position;
-                        temp = position2;
-                        EnemyPlayerImage4.position = temp;
+                        EnemyPlayerImage4.position = position2;
                     }
                     if (i == 2)
                     {
-                        Vector3 temp = EnemyPlayerImage4.position;
-                        temp = position3;
-                        EnemyPlayerImage4.position = temp;
+                        EnemyPlayerImage4.position = position3;
                     }
                     if (i == 3)
                     {
-                        Vector3 temp = EnemyPlayerImage4.position;
-                        temp = position4;
-                        EnemyPlayerImage4.position = temp;
+                        EnemyPlayerImage4.position = position4;
                     }
                     if (i == 4)
                     {
-                        Vector3 temp = EnemyPlayerImage4.position;
-                        temp = position5;
-                        EnemyPlayerImage4.position = temp;
+                        EnemyPlayerImage4.position = position5;
                     }
                     if (i == 5)
                     {
-                        Vector3 temp = EnemyPlayerImage4.position;
-                        temp = position6;
-                        EnemyPlayerImage4.position = temp;
+                        EnemyPlayerImage4.position = position6;
                     }
                 }
                 if (enemey5distance == speeds[i])
                 {
                     if (i == 0)
                     {
-                        Vector3 temp = EnemyPlayerImage5.position;
-                        temp = position1;
-                        EnemyPlayerImage5.position = temp;
+                        EnemyPlayerImage5.position = position1;
                     }
                     if (i == 1)
                     {
-                        Vector3 temp = Insertplayerimage.position;
-                        temp = position2;
-                        EnemyPlayerImage5.position = temp;
+                        EnemyPlayerImage5.position = position2;
                     }
                     if (i == 2)
                     {
-                        Vector3 temp = Insertplayerimage.position;
-                        temp = position3;
-                        EnemyPlayerImage5.position = temp ;
+                        EnemyPlayerImage5.position = position3;
                     }
                     if (i == 3)
                     {
-                        Vector3 temp = Insertplayerimage.position;
-                        temp = position4;
-                        EnemyPlayerImage5.position = temp ;
+                        EnemyPlayerImage5.position = position4;
                     }
                     if (i == 4)
                     {
-                        Vector3 temp = Insertplayerimage.position;
-                        temp = position5;
-                        EnemyPlayerImage5.position = temp;
+                        EnemyPlayerImage5.position = position5;
                     }
                     if (i == 5)
                     {
-                        Vector3 temp = Insertplayerimage.position;
-                        temp = position6;
-                        EnemyPlayerImage5.position = temp ;
+                        EnemyPlayerImage5.position = position6;
                     }
                 }
 
@@ -492,100 +420,80 @@ public class DocYardGameManager : MonoBehaviour
 
                 if (distanceofPlayercar == speeds[i])
                 {
-                    Vector3 temp = playerpicture1pos.position;
                     position.text = (i+1).ToString();
                     
                     if (i == 0)
                     {
-                        temp = position1;
-                        playerpicture1pos.position = temp;
+                        playerpicture1pos.position = position1;
                     }
                     if (i == 1)
                     {
-                        temp = position2;
-                        playerpicture1pos.position = temp;
+                        playerpicture1pos.position = position2;
                     }
                     if (i == 2)
                     {
-                        temp = position3;
-                        playerpicture1pos.position = temp;
+                        playerpicture1pos.position = position3;
                     }
                     if (i == 3)
                     {
-                        temp = position4;
-                        playerpicture1pos.position = temp;
+                        playerpicture1pos.position = position4;
                     }
                 }
                 if(enemey1distance == speeds[i])
                 {
-                    Vector3 temp1 = enemyplayerImage1POs.position;
                     if (i == 0)
                     {
-                        temp1 = position1;
-                        enemyplayerImage1POs.position = temp1;
+                        enemyplayerImage1POs.position = position1;
                     }
                     if(i == 1)
                     {
-                        temp1 = position2;
-                        enemyplayerImage1POs.position = temp1;
+                        enemyplayerImage1POs.position = position2;
                     }
                     if(i ==2)
                     {
-                        temp1 = position3;
-                        enemyplayerImage1POs.position = temp1;
+                        enemyplayerImage1POs.position = position3;
                     }
                     if(i ==3)
                     {
-                        temp1 = position4;
-                        enemyplayerImage1POs.position = temp1;
+                        enemyplayerImage1POs.position = position4;
                     }
                 }
                 if (enemey2distance == speeds[i])
                 {
-                    Vector3 temp2 = enemyplayerImage2pos.position;
                     if (i == 0)
                     {
-                        temp2 = position1;
-                        enemyplayerImage2pos.position = temp2;
+                        enemyplayerImage2pos.position = position1;
                     }
                     if (i == 1)
                     {
-                        temp2 = position2;
-                        enemyplayerImage2pos.position = temp2;
+                        enemyplayerImage2pos.position = position2;
                     }
                     if (i == 2)
                     {
-                        temp2 = position3;
-                        enemyplayerImage2pos.position = temp2;
+                        enemyplayerImage2pos.position = position3;
                     }
                     if (i == 3)
                     {
-                        temp2 = position4;
-                        enemyplayerImage2pos.position = temp2;
+                        enemyplayerImage2pos.position = position4;
                     }
                 }
                 if (enemey3distance == speeds[i])
                 {
-                    Vector3 temp3 = enemyPlayerimage3pos.position;
                     if (i == 0)
                     {
-                        temp3 = position1;
-                        enemyPlayerimage3pos.position = temp3;
+                        enemyPlayerimage3pos.position = position1;
                     }
                     if (i == 1)
                     {
-                        temp3 = position2;
-                        enemyPlayerimage3pos.position = temp3;
+                        enemyPlayerimage3pos.position = position2;
                     }
                     if (i == 2)
                     {
-                        temp3 = position3;
-                        enemyPlayerimage3pos.position = temp3;
+                        enemyPlayerimage3pos.position = position3;
                     }
                     if (i == 3)
                     {
-                        temp3 = position4;
-                        enemyPlayerimage3pos.position = temp3;
+                        enemyPlayerimage3pos.position = position4;
                     }
                 }
             }  
@@ -600,32 +508,26 @@ public class DocYardGameManager : MonoBehaviour
             {
                 if (distanceofPlayercar == speeds[i])
                 {
-                    Vector3 temp = ForbossPlayerFinal.position;
                     position.text = (i+1).ToString();
                     if (i == 0)
                     {   
-                        temp = position1;
-                        ForbossPlayerFinal.position = temp;
+                        ForbossPlayerFinal.position = position1;
                     }
                     if (i == 1)
                     {
-                        temp = position2;
-                        ForbossPlayerFinal.position = temp;
+                        ForbossPlayerFinal.position = position2;
                     }
                 }
 
                 if (boss1distance == speeds[i])
                 {
-                    Vector3 temp = Forboss1positionFinal.position;
                     if (i == 0)
                     {
-                        temp = position1;
-                        Forboss1positionFinal.position = temp;
+                        Forboss1positionFinal.position = position1;
                     }
                     if (i == 1)
                     {
-                        temp = position2;
-                        Forboss1positionFinal.position = temp;
+                        Forboss1positionFinal.position = position2;
                     }
                 }
 
@@ -642,32 +544,26 @@ public class DocYardGameManager : MonoBehaviour
             {
                 if(distanceofPlayercar == speeds[i])
                 {
-                    Vector3 temp = ForbossPlayer.position;
                     position.text = (i+1).ToString();
                     if (i == 0)
                     {
-                        temp = position1;
-                        ForbossPlayer.position = temp;
+                        ForbossPlayer.position = position1;
                     }
                     if (i == 1)
                     {
-                        temp = position2;
-                        ForbossPlayer.position = temp;
+                        ForbossPlayer.position = position2;
                     }
                 }
 
                 if (boss2distance == speeds[i])
                 {
-                    Vector3 temp = Forboss1position.position;
                     if (i == 0)
                     {
-                        temp = position1;
-                        Forboss1position.position = temp;
+                        Forboss1position.position = position1;
                     }
                     if (i == 1)
                     {
-                        temp = position2;
-                        Forboss1position.position = temp;
+                        Forboss1position.position = position2;
                     }
                 }
             }
