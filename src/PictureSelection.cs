@@ -191,7 +191,7 @@ public class PictureSelection : MonoBehaviour
             //name area
             CheckName = PlayerPrefs.GetString("ProfileName");
             
-            Namedisplay.text = CheckName.ToString();
+            Namedisplay.text = CheckName;
         }
     }
 
@@ -212,7 +212,7 @@ public class PictureSelection : MonoBehaviour
         {
             PlayerPrefs.SetInt("Picture", 1);
         }
-        CheckName = nameField.text.ToString();
+        CheckName = nameField.text;
         PlayerPrefs.SetString("ProfileName", CheckName);
         startingpanel.SetActive(false);
         mainAndGaragePanel.SetActive(true);

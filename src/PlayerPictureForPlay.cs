@@ -145,9 +145,9 @@ public class PlayerPictureForPlay : MonoBehaviour
             }
             BossPicture();
             CheckName = PlayerPrefs.GetString("ProfileName");
-            Namedisplay.text = CheckName.ToString();
-            BosslevelNamedisplay.text = CheckName.ToString();
-            SecondlevelPlayerName.text = CheckName.ToString();
+            Namedisplay.text = CheckName;
+            BosslevelNamedisplay.text = CheckName;
+            SecondlevelPlayerName.text = CheckName;
         }
     }
 

@@ -62,6 +62,6 @@ public class PlayerPictureName : MonoBehaviour
         }
 
         CheckName = PlayerPrefs.GetString("ProfileName");
-        Namedisplay.text = CheckName.ToString();
+        Namedisplay.text = CheckName;
     }
 }

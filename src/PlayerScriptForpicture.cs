@@ -63,6 +63,6 @@ public class PlayerScriptForpicture : MonoBehaviour
         }
 
         CheckName = PlayerPrefs.GetString("ProfileName");
-        Namedisplay.text = CheckName.ToString();
+        Namedisplay.text = CheckName;
     }
 }
