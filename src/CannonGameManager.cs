@@ -284,29 +284,24 @@ public class CannonGameManager: MonoBehaviour
                 // equality matches them.
                 if (distanceofPlayercar == listdis[i])
                 {
-                    Vector3 p1 = playerpicture1pos.position; 
                     // Only the player's place is written as text; the rivals only have their icons
                     // moved.
                     position.text = (i + 1).ToString();
                     if (i == 0)
                     {
-                        p1 = position1;
-                        playerpicture1pos.position = p1;
+                        playerpicture1pos.position = position1;
                     }
                     if (i == 1)
                     {
-                       p1 = position2;
-                        playerpicture1pos.position = p1;
+                       playerpicture1pos.position = position2;
                     }
                     if (i == 2)
                     {
-                        p1 = position3;
-                        playerpicture1pos.position = p1;
+                        playerpicture1pos.position = position3;
                     }
                     if (i == 3)
                     {
-                        p1 = position4;
-                        playerpicture1pos.position = p1;
+                        playerpicture1pos.position = position4;
                     }
                 }
 
@@ -315,74 +310,59 @@ public class CannonGameManager: MonoBehaviour
                 {
                     // Each rival icon is moved into the slot for its place in the same way as the
                     // player's icon.
-                    Vector3 p2 = enemyplayerImage1POs.position;
                     if (i == 0)
                     {
-                        p2 = position1;
-                        enemyplayerImage1POs.position = p2;
+                        enemyplayerImage1POs.position = position1;
                     }
                     if (i == 1)
                     {
-                        p2 = position2;
-                        enemyplayerImage1POs.position = p2;
+                        enemyplayerImage1POs.position = position2;
                     }
                     if (i == 2)
                     {
-                        p2 = position3;
-                        enemyplayerImage1POs.position = p2;
+                        enemyplayerImage1POs.position = position3;
                     }
                     if (i == 3)
                     {
-                        p2 = position4;
-                        enemyplayerImage1POs.position = p2;
+                        enemyplayerImage1POs.position = position4;
                     }
                 }
                 if (enemy2distance == listdis[i])
                 {
-                     Vector3 p3 = enemyplayerImage2pos.position;
                     if (i == 0)
                     {
-                        p3 = position1;
-                        enemyplayerImage2pos.position = p3;
+                        enemyplayerImage2pos.position = position1;
                     }
                     if (i == 1)
                     {
-                        p3 = position2;
-                        enemyplayerImage2pos.position = p3;
+                        enemyplayerImage2pos.position = position2;
                     }
                     if (i == 2)
                     {
-                        p3 = position3;
-                        enemyplayerImage2pos.position = p3;
+                        enemyplayerImage2pos.position = position3;
                     }
                     if (i == 3)
                     {
-                        p3 = position4;
-                        enemyplayerImage2pos.position = p3;
+                        enemyplayerImage2pos.position = position4;
                     }
                 }
                 if (enemy3distance == listdis[i])
                 {
-                    Vector3 p4 = enemyPlayerimage3pos.position;
                     if (i == 0)
                     {
-                        p4 = position1;
-                        enemyPlayerimage3pos.position = p4;
+                        enemyPlayerimage3pos.position = position1;
                     }
                     if (i == 1)
                     {
-                        p4 = position2;
-                        enemyPlayerimage3pos.position = p4;
+                        enemyPlayerimage3pos.position = position2;
                     }
                     if (i == 2)
                     {
-                        p4 = position3;
-                        enemyPlayerimage3pos.position = p4;
+                        enemyPlayerimage3pos.position = position3;
                     }
                     if (i == 3)
                     {
-                        p4 = position4;
-                        enemyPlayerimage3pos.position = p4;
+                        enemyPlayerimage3pos.position = position4;
                     }
                 }
             }
@@ -404,33 +384,27 @@ public class CannonGameManager: MonoBehaviour
             {
                 if (distanceofPlayercar == listdis[i])
                 {
-                    Vector3 p1 = ForbossPlayerFinal.position;
                     position.text = (i + 1).ToString();
                     if (i == 0)
                     {
-                        p1 = position1;
-                        ForbossPlayerFinal.position = p1;
+                        ForbossPlayerFinal.position = position1;
                     }
                     if (i == 1)
                     {
-                        p1 = position2;
-                        ForbossPlayerFinal.position = p1;
+                        ForbossPlayerFinal.position = position2;
                     }
                 }
 
                 //here the another game objcet to get the position
                 if (boss1distance == listdis[i])
                 {
-                    Vector3 p2 = Forboss1positionFinal.position;
                     if (i == 0)
                     {
-                        p2 = position1;
-                        Forboss1positionFinal.position = p2;
+                        Forboss1positionFinal.position = position1;
                     }
                     if (i == 1)
                     {
-                        p2 = position2;
-                        Forboss1positionFinal.position = p2;
+                        Forboss1positionFinal.position = position2;
                     }
                 }
                 
@@ -447,33 +421,27 @@ public class CannonGameManager: MonoBehaviour
             {
                 if (distanceofPlayercar == listdis[i])
                 {
-                    Vector3 p1 = ForbossPlayer.position;
                     position.text = (i + 1).ToString();
                     if (i == 0)
                     {
-                        p1 = position1;
-                        ForbossPlayer.position = p1;
+                        ForbossPlayer.position = position1;
                     }
                     if (i == 1)
                     {
-                        p1 = position2;
-                        ForbossPlayer.position = p1;
+                        ForbossPlayer.position = position2;
                     }
                 }
 
                 //here the another game objcet to get the position
                 if (boss2distance == listdis[i])
                 {
-                    Vector3 p2 = Forboss1position.position;
                     if (i == 0)
                     {
-                        p2 = position1;
-                        Forboss1position.position = p2;
+                        Forboss1position.position = position1;
                     }
                     if (i == 1)
                     {
-                        p2 = position2;
-                        Forboss1position.position = p2;
+                        Forboss1position.position = position2;
                     }
                 }
 

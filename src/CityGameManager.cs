@@ -136,85 +136,65 @@ public class CityGameManager : MonoBehaviour {
 				{
 				if (distanceofPlayercar == sortingposition [i]) 
 				{
-					Vector3 player = ForbossPlayer.position;
 					position.text = (i+1).ToString ();
 					if (i == 0) {
-						player = position1;
-						ForbossPlayer.position = player;
+						ForbossPlayer.position = position1;
 					}
 					if (i == 1) {
-						player = position2;
-						ForbossPlayer.position = player;
+						ForbossPlayer.position = position2;
 					}
 					if (i == 2) {
-						player = position3;
-						ForbossPlayer.position = player;
+						ForbossPlayer.position = position3;
 					}
 					if (i == 3) {
-						player = position4;
-						ForbossPlayer.position = player;
+						ForbossPlayer.position = position4;
 					}
 				}
 				if (enemy1distance == sortingposition [i])
 					{
-						Vector3 enemy1BossPosition = Forboss1position.position;
 						if (i == 0) {
-							enemy1BossPosition = position1;
-							Forboss1position.position = enemy1BossPosition;
+							Forboss1position.position = position1;
 						}
 						if (i == 1) {
-							enemy1BossPosition = position2;
-							Forboss1position.position = enemy1BossPosition;
+							Forboss1position.position = position2;
 						}
 						if (i == 2) {
-							enemy1BossPosition = position3;
-							Forboss1position.position = enemy1BossPosition;
+							Forboss1position.position = position3;
 						}
 						if (i == 3) {
-							enemy1BossPosition = position4;
-							Forboss1position.position = enemy1BossPosition;
+							Forboss1position.position = position4;
 						}
 						
 					}
 				if (enemy2distance == sortingposition [i])
 					{
-						Vector3 enemy2BossPosition = Forboss2position.position;
 						if (i == 0) {
-							enemy2BossPosition = position1;
-							Forboss2position.position = enemy2BossPosition;
+							Forboss2position.position = position1;
 						}
 						if (i == 1) {
-							enemy2BossPosition = position2;
-							Forboss2position.position = enemy2BossPosition;
+							Forboss2position.position = position2;
 						}
 						if (i == 2) {
-							enemy2BossPosition = position3;
-							Forboss2position.position = enemy2BossPosition;
+							Forboss2position.position = position3;
 						}
 						if (i == 3) {
-							enemy2BossPosition = position4;
-							Forboss2position.position = enemy2BossPosition;
+							Forboss2position.position = position4;
 						}
 						
 					}
 				if (enemy3distance == sortingposition [i])
 					{
-						Vector3 enemy3BossPosition = Forboss3position.position;
 						if (i == 0) {
-							enemy3BossPosition = position1;
-							Forboss3position.position = enemy3BossPosition;
+							Forboss3position.position = position1;
 						}
 						if (i == 1) {
-							enemy3BossPosition = position2;
-							Forboss3position.position = enemy3BossPosition;
+							Forboss3position.position = position2;
 						}
 						if (i == 2) {
-							enemy3BossPosition = position3;
-							Forboss3position.position = enemy3BossPosition;
+							Forboss3position.position = position3;
 						}
 						if (i == 3) {
-							enemy3BossPosition = position4;
-							Forboss3position.position = enemy3BossPosition;
+							Forboss3position.position = position4;
 						}
 						
 					}
@@ -228,15 +208,12 @@ public class CityGameManager : MonoBehaviour {
 			for(int i = 0;i<sortingpositionbossplayer.Count;i++)
 			{
 				if (distanceofPlayercar == sortingpositionbossplayer [i]) {
-					Vector3 player1 = ForbossPlayerFinal.position;
 					position.text = (i+1).ToString ();
 					if (i == 0) {
-						player1 = position1;
-						ForbossPlayerFinal.position = player1;
+						ForbossPlayerFinal.position = position1;
 					}
 					if (i == 1) {
-						player1 = position2;
-						ForbossPlayerFinal.position = player1;
+						ForbossPlayerFinal.position = position2;
 					}
 				
 				}
@@ -244,14 +221,11 @@ public class CityGameManager : MonoBehaviour {
 				
 				if (bossdistance == sortingpositionbossplayer [i])
 				{
-					Vector3 enemy1BossPosition1 = Forboss1positionFinal.position;
 					if (i == 0) {
-						enemy1BossPosition1 = position1;
-						Forboss1positionFinal.position = enemy1BossPosition1;
+						Forboss1positionFinal.position = position1;
 					}
 					if (i == 1) {
-						enemy1BossPosition1 = position2;
-						Forboss1positionFinal.position = enemy1BossPosition1;
+						Forboss1positionFinal.position = position2;
 					}
 				
 				}

@@ -169,32 +169,27 @@ public class GreenGameManager : MonoBehaviour
 
                 if (playerdistance == mylist[i])
                 {
-                    Vector3 playerPOsition = playerpicture1pos.position;
                     position.text = (i + 1).ToString();
 
                     if (i == 0)
                     {
-                        playerPOsition = position1;
-                        playerpicture1pos.position = playerPOsition;
+                        playerpicture1pos.position = position1;
 
                     }
                     if (i == 1)
                     {
-                        playerPOsition = position2;
-                        playerpicture1pos.position = playerPOsition;
+                        playerpicture1pos.position = position2;
                     }
                     if (i == 2)
                     {
 
-                        playerPOsition = position3;
-                        playerpicture1pos.position = playerPOsition;
+                        playerpicture1pos.position = position3;
 
                     }
                     if (i == 3)
                     {
 
-                        playerPOsition = position4;
-                        playerpicture1pos.position = playerPOsition;
+                        playerpicture1pos.position = position4;
 
                     }
 
@@ -203,87 +198,72 @@ public class GreenGameManager : MonoBehaviour
                 }
                 if (enemeydistance1 == mylist[i])
                 {
-                    Vector3 enemyimage1Position = enemyplayerImage1POs.position;
                     if (i == 0)
                     {
-                        enemyimage1Position = position1;
-                        enemyplayerImage1POs.position = enemyimage1Position;
+                        enemyplayerImage1POs.position = position1;
                     }
                     if (i == 1)
                     {
 
-                        enemyimage1Position = position2;
-                        enemyplayerImage1POs.position = enemyimage1Position;
+                        enemyplayerImage1POs.position = position2;
                     }
                     if (i == 2)
                     {
 
-                        enemyimage1Position = position3;
-                        enemyplayerImage1POs.position = enemyimage1Position;
+                        enemyplayerImage1POs.position = position3;
 
                     }
                     if (i == 3)
                     {
 
-                        enemyimage1Position = position4;
-                        enemyplayerImage1POs.position = enemyimage1Position;
+                        enemyplayerImage1POs.position = position4;
 
                     }
                 }
 
                 if (enemeydistance2 == mylist[i])
                 {
-                    Vector3 enemyimage2Position = enemyplayerImage2pos.position;
                     if (i == 0)
                     {
-                        enemyimage2Position = position1;
-                        enemyplayerImage2pos.position = enemyimage2Position;
+                        enemyplayerImage2pos.position = position1;
                     }
                     if (i == 1)
                     {
-                        enemyimage2Position = position2;
-                        enemyplayerImage2pos.position = enemyimage2Position;
+                        enemyplayerImage2pos.position = position2;
                     }
                     if (i == 2)
                     {
-                        enemyimage2Position = position3;
-                        enemyplayerImage2pos.position = enemyimage2Position;
+                        enemyplayerImage2pos.position = position3;
 
                     }
 
                     if (i == 3)
                     {
-                        enemyimage2Position = position4;
-                        enemyplayerImage2pos.position = enemyimage2Position;
+                        enemyplayerImage2pos.position = position4;
 
                     }
                 }
                 if (enemeydistance3 == mylist[i])
                 {
-                    Vector3 enemyimage3Position = enemyPlayerimage3pos.position;
                     if (i == 0)
                     {
-                        enemyimage3Position = position1;
-                        enemyPlayerimage3pos.position = enemyimage3Position;
+                        enemyPlayerimage3pos.position = position1;
                     }
 
                     if (i == 1)
                     {
 
-                        enemyimage3Position = position2;
-                        enemyPlayerimage3pos.position = enemyimage3Position;
+                        enemyPlayerimage3pos.position = position2;
                     }
                     if (i == 2)
                     {
-                        enemyimage3Position = position3;
-                        enemyPlayerimage3pos.position = enemyimage3Position;
+                        enemyPlayerimage3pos.position = position3;
 
                     }
                     if (i == 3)
                     {
 
-                        enemyimage3Position = position4;
-                        enemyPlayerimage3pos.position = enemyimage3Position;
+                        enemyPlayerimage3pos.position = position4;
                     }
 
 
@@ -313,36 +293,30 @@ public class GreenGameManager : MonoBehaviour
 
                 if (playerdistance == mylist[i])
                 {
-                    Vector3 playerPOsition = ForbossPlayerFinal.position;
 
 
                     position.text = (i + 1).ToString();
                     if (i == 0)
                     {
-                        playerPOsition = position1;
-                        ForbossPlayerFinal.position = playerPOsition;
+                        ForbossPlayerFinal.position = position1;
 
                     }
                     if (i == 1)
                     {
-                        playerPOsition = position2;
-                        ForbossPlayerFinal.position = playerPOsition;
+                        ForbossPlayerFinal.position = position2;
                     }
 
                 }
                 if (boss1distance == mylist[i])
                 {
-                    Vector3 enemyimage1Position = Forboss1positionFinal.position;
                     if (i == 0)
                     {
-                        enemyimage1Position = position1;
-                        Forboss1positionFinal.position = enemyimage1Position;
+                        Forboss1positionFinal.position = position1;
                     }
                     if (i == 1)
                     {
 
-                        enemyimage1Position = position2;
-                        Forboss1positionFinal.position = enemyimage1Position;
+                        Forboss1positionFinal.position = position2;
                     }
                 }
 
@@ -367,36 +341,30 @@ public class GreenGameManager : MonoBehaviour
 
                 if (playerdistance == mylist[i])
                 {
-                    Vector3 playerPOsition = PLAYERfORLAST.position;
 
 
                     position.text = (i + 1).ToString();
                     if (i == 0)
                     {
-                        playerPOsition = position1;
-                        PLAYERfORLAST.position = playerPOsition;
+                        PLAYERfORLAST.position = position1;
 
                     }
                     if (i == 1)
                     {
-                        playerPOsition = position2;
-                        PLAYERfORLAST.position = playerPOsition;
+                        PLAYERfORLAST.position = position2;
                     }
 
                 }
                 if (boss2distance == mylist[i])
                 {
-                    Vector3 enemyimage1Position = BOSSFORLASTSTAGE.position;
                     if (i == 0)
                     {
-                        enemyimage1Position = position1;
-                        BOSSFORLASTSTAGE.position = enemyimage1Position;
+                        BOSSFORLASTSTAGE.position = position1;
                     }
                     if (i == 1)
                     {
 
-                        enemyimage1Position = position2;
-                        BOSSFORLASTSTAGE.position = enemyimage1Position;
+                        BOSSFORLASTSTAGE.position = position2;
                     }
                  
                     

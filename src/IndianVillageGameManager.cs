@@ -272,7 +272,6 @@ public class IndianVillageGameManager : MonoBehaviour
               
                     if (distanceofPlayercar == mylist[i])
                     {
-                        Vector3 playerPOsition = playerpicture1pos.position;
 
 
                         // The rank shown is the sorted index plus one, so it runs from 1 to 4
@@ -282,27 +281,23 @@ public class IndianVillageGameManager : MonoBehaviour
                         if (i == 0)
                         {
 
-                            playerPOsition = position1;
-                            playerpicture1pos.position = playerPOsition;
+                            playerpicture1pos.position = position1;
 
                         }
                         if (i == 1)
                         {
-                            playerPOsition = position2;
-                            playerpicture1pos.position = playerPOsition;
+                            playerpicture1pos.position = position2;
                         }
                         if (i == 2)
                         {
 
-                            playerPOsition = position3;
-                            playerpicture1pos.position = playerPOsition;
+                            playerpicture1pos.position = position3;
 
                         }
                         if (i == 3)
                         {
 
-                            playerPOsition = position4;
-                            playerpicture1pos.position = playerPOsition;
+                            playerpicture1pos.position = position4;
 
                         }
 
@@ -310,87 +305,72 @@ public class IndianVillageGameManager : MonoBehaviour
                     }
                     if (enemy1distance == mylist[i])
                     {
-                        Vector3 enemyimage1Position = enemyplayerImage1POs.position;
                         if (i == 0)
                         {
-                            enemyimage1Position = position1;
-                            enemyplayerImage1POs.position = enemyimage1Position;
+                            enemyplayerImage1POs.position = position1;
                         }
                         if (i == 1)
                         {
 
-                            enemyimage1Position = position2;
-                            enemyplayerImage1POs.position = enemyimage1Position;
+                            enemyplayerImage1POs.position = position2;
                         }
                         if (i == 2)
                         {
 
-                            enemyimage1Position = position3;
-                            enemyplayerImage1POs.position = enemyimage1Position;
+                            enemyplayerImage1POs.position = position3;
 
                         }
                         if (i == 3)
                         {
 
-                            enemyimage1Position = position4;
-                            enemyplayerImage1POs.position = enemyimage1Position;
+                            enemyplayerImage1POs.position = position4;
 
                         }
                     }
 
                     if (enemy2distance == mylist[i])
                     {
-                        Vector3 enemyimage2Position = enemyplayerImage2pos.position;
                         if (i == 0)
                         {
-                            enemyimage2Position = position1;
-                            enemyplayerImage2pos.position = enemyimage2Position;
+                            enemyplayerImage2pos.position = position1;
                         }
                         if (i == 1)
                         {
-                            enemyimage2Position = position2;
-                            enemyplayerImage2pos.position = enemyimage2Position;
+                            enemyplayerImage2pos.position = position2;
                         }
                         if (i == 2)
                         {
-                            enemyimage2Position = position3;
-                            enemyplayerImage2pos.position = enemyimage2Position;
+                            enemyplayerImage2pos.position = position3;
 
                         }
 
                         if (i == 3)
                         {
-                            enemyimage2Position = position4;
-                            enemyplayerImage2pos.position = enemyimage2Position;
+                            enemyplayerImage2pos.position = position4;
 
                         }
                     }
                     if (enemy3distance == mylist[i])
                     {
-                        Vector3 enemyimage3Position = enemyPlayerimage3pos.position;
                         if (i == 0)
                         {
-                            enemyimage3Position = position1;
-                            enemyPlayerimage3pos.position = enemyimage3Position;
+                            enemyPlayerimage3pos.position = position1;
                         }
 
                         if (i == 1)
                         {
 
-                            enemyimage3Position = position2;
-                            enemyPlayerimage3pos.position = enemyimage3Position;
+                            enemyPlayerimage3pos.position = position2;
                         }
                         if (i == 2)
                         {
-                            enemyimage3Position = position3;
-                            enemyPlayerimage3pos.position = enemyimage3Position;
+                            enemyPlayerimage3pos.position = position3;
 
                         }
                         if (i == 3)
                         {
 
-                            enemyimage3Position = position4;
-                            enemyPlayerimage3pos.position = enemyimage3Position;
+                            enemyPlayerimage3pos.position = position4;
                         }
 
 
@@ -423,36 +403,30 @@ public class IndianVillageGameManager : MonoBehaviour
 
                 if (distanceofPlayercar == mylist[i])
                 {
-                    Vector3 playerPOsition = ForbossPlayerFinal.position;
 
 
                     Position.text = (i + 1).ToString();
                     if (i == 0)
                     {
-                        playerPOsition = position1;
-                        ForbossPlayerFinal.position = playerPOsition;
+                        ForbossPlayerFinal.position = position1;
 
                     }
                     if (i == 1)
                     {
-                        playerPOsition = position2;
-                        ForbossPlayerFinal.position = playerPOsition;
+                        ForbossPlayerFinal.position = position2;
                     }
                 
                 }
                 if (boss1distance == mylist[i])
                 {
-                    Vector3 enemyimage1Position = Forboss1positionFinal.position;
                     if (i == 0)
                     {
-                        enemyimage1Position = position1;
-                        Forboss1positionFinal.position = enemyimage1Position;
+                        Forboss1positionFinal.position = position1;
                     }
                     if (i == 1)
                     {
 
-                        enemyimage1Position = position2;
-                        Forboss1positionFinal.position = enemyimage1Position;
+                        Forboss1positionFinal.position = position2;
                     }
                 
                 }
@@ -487,7 +461,6 @@ public class IndianVillageGameManager : MonoBehaviour
 
                 if (distanceofPlayercar == mylist[i])
                 {
-                    Vector3 playerPOsition = ForbossPlayer.position;
 
 
                     Position.text = (i + 1).ToString();
@@ -495,27 +468,23 @@ public class IndianVillageGameManager : MonoBehaviour
                     if (i == 0)
                     {
 
-                        playerPOsition = position1;
-                        ForbossPlayer.position = playerPOsition;
+                        ForbossPlayer.position = position1;
 
                     }
                     if (i == 1)
                     {
-                        playerPOsition = position2;
-                        ForbossPlayer.position = playerPOsition;
+                        ForbossPlayer.position = position2;
                     }
                     if (i == 2)
                     {
 
-                        playerPOsition = position3;
-                        ForbossPlayer.position = playerPOsition;
+                        ForbossPlayer.position = position3;
 
                     }
                     if (i == 3)
                     {
 
-                        playerPOsition = position4;
-                        ForbossPlayer.position = playerPOsition;
+                        ForbossPlayer.position = position4;
 
                     }
 
@@ -525,87 +494,72 @@ public class IndianVillageGameManager : MonoBehaviour
                 // the same sorted order as the player's rank.
                 if (boss1distance == mylist[i])
                 {
-                    Vector3 enemyimage1Position = Forboss1position.position;
                     if (i == 0)
                     {
-                        enemyimage1Position = position1;
-                        Forboss1position.position = enemyimage1Position;
+                        Forboss1position.position = position1;
                     }
                     if (i == 1)
                     {
 
-                        enemyimage1Position = position2;
-                        Forboss1position.position = enemyimage1Position;
+                        Forboss1position.position = position2;
                     }
                     if (i == 2)
                     {
 
-                        enemyimage1Position = position3;
-                        Forboss1position.position = enemyimage1Position;
+                        Forboss1position.position = position3;
 
                     }
                     if (i == 3)
                     {
 
-                        enemyimage1Position = position4;
-                        Forboss1position.position = enemyimage1Position;
+                        Forboss1position.position = position4;
 
                     }
                 }
 
                 if (boss2distance == mylist[i])
                 {
-                    Vector3 enemyimage2Position = Forboss2position.position;
                     if (i == 0)
                     {
-                        enemyimage2Position = position1;
-                        Forboss2position.position = enemyimage2Position;
+                        Forboss2position.position = position1;
                     }
                     if (i == 1)
                     {
-                        enemyimage2Position = position2;
-                        Forboss2position.position = enemyimage2Position;
+                        Forboss2position.position = position2;
                     }
                     if (i == 2)
                     {
-                        enemyimage2Position = position3;
-                        Forboss2position.position = enemyimage2Position;
+                        Forboss2position.position = position3;
 
                     }
 
                     if (i == 3)
                     {
-                        enemyimage2Position = position4;
-                        Forboss2position.position = enemyimage2Position;
+                        Forboss2position.position = position4;
 
                     }
                 }
                 if (boss3distance == mylist[i])
                 {
-                    Vector3 enemyimage3Position = Forboss3position.position;
                     if (i == 0)
                     {
-                        enemyimage3Position = position1;
-                        Forboss3position.position = enemyimage3Position;
+                        Forboss3position.position = position1;
                     }
 
                     if (i == 1)
                     {
 
-                        enemyimage3Position = position2;
-                        Forboss3position.position = enemyimage3Position;
+                        Forboss3position.position = position2;
                     }
                     if (i == 2)
                     {
-                        enemyimage3Position = position3;
-                        Forboss3position.position = enemyimage3Position;
+                        Forboss3position.position = position3;
 
                     }
                     if (i == 3)
                     {
 
-                        enemyimage3Position = position4;
-                        Forboss3position.position = enemyimage3Position;
+                        Forboss3position.position = position4;
                     }
 
                 }
