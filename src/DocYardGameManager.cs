@@ -230,13 +230,13 @@ public class DocYardGameManager : MonoBehaviour
             enemey4distance = Vector3.Distance(waypointlog.transform.position, car4.transform.position);
             enemey5distance = Vector3.Distance(waypointlog.transform.position, car5.transform.position);
 
-            List<float> speeds = new List<float>() { distanceofPlayercar, enemey1distance, enemey2distance, enemey3distance, enemey4distance, enemey5distance };
-            speeds.Sort();
-            for (int i = 0; i < speeds.Count; i++)
+            List<float> distances = new List<float>() { distanceofPlayercar, enemey1distance, enemey2distance, enemey3distance, enemey4distance, enemey5distance };
+            distances.Sort();
+            for (int i = 0; i < distances.Count; i++)
             {
                 
 
-                if (distanceofPlayercar == speeds[i])
+                if (distanceofPlayercar == distances[i])
                 {
                     
                     position.text = (i+1).ToString();
@@ -267,7 +267,7 @@ public class DocYardGameManager : MonoBehaviour
                     }
                 }
 
-                if(enemey1distance == speeds[i])
+                if(enemey1distance == distances[i])
                 {
                     if (i == 0)
                     {
@@ -294,7 +294,7 @@ public class DocYardGameManager : MonoBehaviour
                         EnemyPlayerImage1.position = position6;
                     }
                 }
-                if (enemey2distance == speeds[i])
+                if (enemey2distance == distances[i])
                 {
                     if (i == 0)
                     {
@@ -321,7 +321,7 @@ public class DocYardGameManager : MonoBehaviour
                         EnemyPlayerImage2.position = position6;
                     }
                 }
-                if (enemey3distance == speeds[i])
+                if (enemey3distance == distances[i])
                 {
                     if (i == 0)
                     {
@@ -348,7 +348,7 @@ public class DocYardGameManager : MonoBehaviour
                         EnemyPlayerImage3.position = position6;
                     }
                 }
-                if (enemey4distance == speeds[i])
+                if (enemey4distance == distances[i])
                 {
                     if (i == 0)
                     {
@@ -375,7 +375,7 @@ public class DocYardGameManager : MonoBehaviour
                         EnemyPlayerImage4.position = position6;
                     }
                 }
-                if (enemey5distance == speeds[i])
+                if (enemey5distance == distances[i])
                 {
                     if (i == 0)
                     {
@@ -412,13 +412,13 @@ public class DocYardGameManager : MonoBehaviour
             enemey2distance = Vector3.Distance(waypointlog.transform.position, car2.transform.position);
             enemey3distance = Vector3.Distance(waypointlog.transform.position, car3.transform.position);
 
-            List<float> speeds = new List<float>() { distanceofPlayercar, enemey1distance, enemey2distance, enemey3distance };
-            speeds.Sort();
+            List<float> distances = new List<float>() { distanceofPlayercar, enemey1distance, enemey2distance, enemey3distance };
+            distances.Sort();
 
-            for (int i = 0; i < speeds.Count; i++)
+            for (int i = 0; i < distances.Count; i++)
             {
 
-                if (distanceofPlayercar == speeds[i])
+                if (distanceofPlayercar == distances[i])
                 {
                     position.text = (i+1).ToString();
                     
@@ -439,7 +439,7 @@ public class DocYardGameManager : MonoBehaviour
                         playerpicture1pos.position = position4;
                     }
                 }
-                if(enemey1distance == speeds[i])
+                if(enemey1distance == distances[i])
                 {
                     if (i == 0)
                     {
@@ -458,7 +458,7 @@ public class DocYardGameManager : MonoBehaviour
                         enemyplayerImage1POs.position = position4;
                     }
                 }
-                if (enemey2distance == speeds[i])
+                if (enemey2distance == distances[i])
                 {
                     if (i == 0)
                     {
@@ -477,7 +477,7 @@ public class DocYardGameManager : MonoBehaviour
                         enemyplayerImage2pos.position = position4;
                     }
                 }
-                if (enemey3distance == speeds[i])
+                if (enemey3distance == distances[i])
                 {
                     if (i == 0)
                     {
@@ -502,11 +502,11 @@ public class DocYardGameManager : MonoBehaviour
         if(stageNumber ==162)
         {
             boss1distance = Vector3.Distance(waypointlog.transform.position, FirstBossCar.transform.position);
-            List<float> speeds = new List<float>() { distanceofPlayercar, boss1distance };
-            speeds.Sort();
-            for (int i = 0; i < speeds.Count; i++)
+            List<float> distances = new List<float>() { distanceofPlayercar, boss1distance };
+            distances.Sort();
+            for (int i = 0; i < distances.Count; i++)
             {
-                if (distanceofPlayercar == speeds[i])
+                if (distanceofPlayercar == distances[i])
                 {
                     position.text = (i+1).ToString();
                     if (i == 0)
@@ -519,7 +519,7 @@ public class DocYardGameManager : MonoBehaviour
                     }
                 }
 
-                if (boss1distance == speeds[i])
+                if (boss1distance == distances[i])
                 {
                     if (i == 0)
                     {
@@ -537,12 +537,12 @@ public class DocYardGameManager : MonoBehaviour
         if(stageNumber ==212)
         {
             boss2distance = Vector3.Distance(waypointlog.transform.position, FINALbOSSCAR.transform.position);
-            List<float> speeds = new List<float>() { distanceofPlayercar, boss2distance };
+            List<float> distances = new List<float>() { distanceofPlayercar, boss2distance };
 
-            speeds.Sort();
-            for(int i =0; i <speeds.Count; i++)
+            distances.Sort();
+            for(int i =0; i <distances.Count; i++)
             {
-                if(distanceofPlayercar == speeds[i])
+                if(distanceofPlayercar == distances[i])
                 {
                     position.text = (i+1).ToString();
                     if (i == 0)
@@ -555,7 +555,7 @@ public class DocYardGameManager : MonoBehaviour
                     }
                 }
 
-                if (boss2distance == speeds[i])
+                if (boss2distance == distances[i])
                 {
                     if (i == 0)
                     {

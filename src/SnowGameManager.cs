@@ -229,20 +229,20 @@ number=0;
 	enemy4distance=Vector3.Distance(waypointlog.transform.position,car4.transform.position);
 	enemy5distance=Vector3.Distance(waypointlog.transform.position,car5.transform.position);
 			
-				List<float> s;
-				s=new List<float>();
+				List<float> distances;
+				distances=new List<float>();
 					
-				s.Add(playercardistance);
-				s.Add(enemy1distance);
-				s.Add(enemy2distance);
-				s.Add(enemy3distance);
-				s.Add(enemy4distance);
-				s.Add(enemy5distance);
-				s.Sort();
+				distances.Add(playercardistance);
+				distances.Add(enemy1distance);
+				distances.Add(enemy2distance);
+				distances.Add(enemy3distance);
+				distances.Add(enemy4distance);
+				distances.Add(enemy5distance);
+				distances.Sort();
 		
-			for(int i=0;i<s.Count;i++)
+			for(int i=0;i<distances.Count;i++)
 			{
-			if(playercardistance==s[i])
+			if(playercardistance==distances[i])
 			{
 				position.text=""+(i+1);
 				
@@ -275,9 +275,9 @@ number=0;
 			
 			}
 							
-			for(int i=0;i<s.Count;i++)
+			for(int i=0;i<distances.Count;i++)
 			{
-				if(enemy1distance==s[i])
+				if(enemy1distance==distances[i])
 				{
 				
 			if(i==0)
@@ -309,9 +309,9 @@ number=0;
 			
 			}
 		
-			for(int i=0;i<s.Count;i++)
+			for(int i=0;i<distances.Count;i++)
 			{
-				if(enemy2distance==s[i])
+				if(enemy2distance==distances[i])
 				{
 				
 			if(i==0)
@@ -342,9 +342,9 @@ number=0;
 				}
 			
 			}
-			for(int i=0;i<s.Count;i++)
+			for(int i=0;i<distances.Count;i++)
 			{
-				if(enemy3distance==s[i])
+				if(enemy3distance==distances[i])
 				{
 				
 			if(i==0)
@@ -375,9 +375,9 @@ number=0;
 			
 			}
 			
-			for(int i=0;i<s.Count;i++)
+			for(int i=0;i<distances.Count;i++)
 			{
-				if(enemy4distance==s[i])
+				if(enemy4distance==distances[i])
 				{
 				
 			if(i==0)
@@ -407,9 +407,9 @@ number=0;
 				}
 			
 			}
-			for(int i=0;i<s.Count;i++)
+			for(int i=0;i<distances.Count;i++)
 			{
-				if(enemy5distance==s[i])
+				if(enemy5distance==distances[i])
 				{
 				
 			if(i==0)
@@ -448,19 +448,19 @@ number=0;
 	enemy2distance=Vector3.Distance(waypointlog.transform.position,car2.transform.position);
 	enemy3distance=Vector3.Distance(waypointlog.transform.position,car3.transform.position);
 	
-				List<float> s;
-				s=new List<float>();
+				List<float> distances;
+				distances=new List<float>();
 					
-				s.Add(playercardistance);
-				s.Add(enemy1distance);
-				s.Add(enemy2distance);
-				s.Add(enemy3distance);
+				distances.Add(playercardistance);
+				distances.Add(enemy1distance);
+				distances.Add(enemy2distance);
+				distances.Add(enemy3distance);
 			
-				s.Sort();
+				distances.Sort();
 		
-			for(int i=0;i<s.Count;i++)
+			for(int i=0;i<distances.Count;i++)
 			{
-			if(playercardistance==s[i])
+			if(playercardistance==distances[i])
 			{
 				Vector3 playerposition=playerpicture1pos.position;
 				position.text=""+(i+1);
@@ -501,9 +501,9 @@ number=0;
 			}
 
 			
-			for(int i=0;i<s.Count;i++)
+			for(int i=0;i<distances.Count;i++)
 			{
-				if(enemy1distance==s[i])
+				if(enemy1distance==distances[i])
 				{
 					Vector3 playerposition=enemyplayerImage1POs.position;
 			
@@ -538,9 +538,9 @@ number=0;
 			
 			}
 		
-			for(int i=0;i<s.Count;i++)
+			for(int i=0;i<distances.Count;i++)
 			{
-				if(enemy2distance==s[i])
+				if(enemy2distance==distances[i])
 				{
 									Vector3 playerposition=enemyplayerImage2pos.position;
 
@@ -575,9 +575,9 @@ number=0;
 				}
 			
 			}
-			for(int i=0;i<s.Count;i++)
+			for(int i=0;i<distances.Count;i++)
 			{
-				if(enemy3distance==s[i])
+				if(enemy3distance==distances[i])
 				{
 					
 									Vector3 playerposition=enemyPlayerimage3pos.position;
@@ -616,16 +616,16 @@ number=0;
 	{
 	boss1distance=Vector3.Distance(waypointlog.transform.position,FirstBossCar.transform.position);
 
-				List<float> s;
-				s=new List<float>();
+				List<float> distances;
+				distances=new List<float>();
 					
-				s.Add(playercardistance);
-				s.Add(boss1distance);
-				s.Sort();
+				distances.Add(playercardistance);
+				distances.Add(boss1distance);
+				distances.Sort();
 		
-			for(int i=0;i<s.Count;i++)
+			for(int i=0;i<distances.Count;i++)
 			{
-			if(playercardistance==s[i])
+			if(playercardistance==distances[i])
 			{
 				Vector3 playerposition=ForbossPlayerFinal.position;
 				position.text=""+(i+1);
@@ -651,9 +651,9 @@ number=0;
 			
 			}
 
-			for(int i=0;i<s.Count;i++)
+			for(int i=0;i<distances.Count;i++)
 			{
-				if(boss1distance==s[i])
+				if(boss1distance==distances[i])
 				{
 									Vector3 playerposition=Forboss1positionFinal.position;
 
@@ -682,16 +682,16 @@ number=0;
 	{
 	boss2distance=Vector3.Distance(waypointlog.transform.position,secondBosscar.transform.position);
 
-				List<float> s;
-				s=new List<float>();
+				List<float> distances;
+				distances=new List<float>();
 					
-				s.Add(playercardistance);
-				s.Add(boss2distance);
-				s.Sort();
+				distances.Add(playercardistance);
+				distances.Add(boss2distance);
+				distances.Sort();
 		
-			for(int i=0;i<s.Count;i++)
+			for(int i=0;i<distances.Count;i++)
 			{
-			if(playercardistance==s[i])
+			if(playercardistance==distances[i])
 			{
 				Vector3 playerposition=FinalForbossPlayer.position;
 				position.text=""+(i+1);
@@ -717,9 +717,9 @@ number=0;
 			
 			}
 
-			for(int i=0;i<s.Count;i++)
+			for(int i=0;i<distances.Count;i++)
 			{
-				if(boss2distance==s[i])
+				if(boss2distance==distances[i])
 				{
 									Vector3 playerposition=FinalForboss1position.position;
 
